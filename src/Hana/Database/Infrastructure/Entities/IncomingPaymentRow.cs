@@ -1,0 +1,20 @@
+using System.ComponentModel.DataAnnotations;
+using System.ComponentModel.DataAnnotations.Schema;
+
+namespace Bradatia.Hana.Database.Infrastructure.Entities
+{
+    [Table("RCT2")]
+    public class IncomingPaymentRow
+    {
+        [Key]
+        [Column("DocNum")] public int Id { get; set; }
+        /// <summary>
+        /// Together with InvType and DocLine, identifies which document line the payment was
+        /// applied to.
+        /// </summary>
+        [Column("DocEntry")] public int DocumentReferencId { get; set; }
+        [Column("InvType")] public string? Type { get; set; }
+        [Column("DocRate")] public double Rate { get; set; }
+        [Column("DocLine")] public int DocumentReferencLine { get; set; }
+    }
+}

@@ -1,0 +1,51 @@
+using System;
+using System.Collections.Generic;
+using System.Configuration;
+using System.Linq;
+using System.Linq.Expressions;
+using Bradatia.Hana.Database.Infrastructure.Data;
+using Bradatia.Hana.Database.Infrastructure.Entities;
+using Bradatia.Hana.Database.Infrastructure.Validators;
+
+namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
+{
+    public class DepositsRepository
+    {
+        private readonly string _connec;
+        
+        public DepositsRepository()
+        {
+            // This repeats the initializer opt-out for the shared SAPBrazilContext, so either
+            // repository can be constructed first.
+            System.Data.Entity.Database.SetInitializer<SAPBrazilContext>(null);
+            _connec = ConfigurationManager.AppSettings.Get("connectionstring");
+        }
+
+        public Deposits First(Expression<Func<Deposits, bool>> condition)
+        {
+            using (var ctx = new SAPBrazilContext(_connec))
+            {
+                return ctx.Deposits.AsNoTracking().FirstOrDefault(condition.NotNull());
+            }
+        }
+
+        public IEnumerable<Deposits> Get(Expression<Func<Deposits, bool>> condition)
+        {
+            using (var ctx = new SAPBrazilContext(_connec))
+            {
+                // The list is materialized inside the using block; lazy enumeration after disposal
+                // would fail.
+                return ctx.Deposits.AsNoTracking().Where(condition.NotNull()).ToList();
+            }
+        }
+
+        public Deposits GetById(int id)
+        {
+            using (var ctx = new SAPBrazilContext(_connec))
+            {
+                // Deposit ids are int, unlike the string ids of cost centers.
+                return ctx.Deposits.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
+            }
+        }
+    }
+}
