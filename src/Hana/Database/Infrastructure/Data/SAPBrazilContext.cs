@@ -23,6 +23,13 @@ public class SAPBrazilContext : DbContext
     public SAPBrazilContext() : base(_connectionString)
     {
     }
+
+    /// <summary>
+    /// Reads the database that this connection string names instead of the one SetDatabase set.
+    /// </summary>
+    public SAPBrazilContext(string connectionString) : base(connectionString)
+    {
+    }
     
     protected override void OnModelCreating(DbModelBuilder modelBuilder)
     {

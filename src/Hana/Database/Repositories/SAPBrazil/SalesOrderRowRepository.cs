@@ -16,7 +16,7 @@ namespace Bradatia.Hana.Database.Repositories.SAPBrazil
             // Turns off Entity Framework's database initializer for this context, so opening a
             // context never tries to create or migrate the HANA schema. The setting is per context
             // type, so it holds no matter which repository runs first.
-            Database.SetInitializer<SAPBrazilContext>(null);
+            System.Data.Entity.Database.SetInitializer<SAPBrazilContext>(null);
         }
         public SalesOrderRow First(Expression<Func<SalesOrderRow, bool>> condition)
         {

@@ -21,30 +21,30 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
             _connec = ConfigurationManager.AppSettings.Get("connectionstring");
         }
 
-        public Deposits First(Expression<Func<Deposits, bool>> condition)
+        public CreditCardManagement First(Expression<Func<CreditCardManagement, bool>> condition)
         {
             using (var ctx = new SAPBrazilContext(_connec))
             {
-                return ctx.Deposits.AsNoTracking().FirstOrDefault(condition.NotNull());
+                return ctx.CreditCardsManagement.AsNoTracking().FirstOrDefault(condition.NotNull());
             }
         }
 
-        public IEnumerable<Deposits> Get(Expression<Func<Deposits, bool>> condition)
+        public IEnumerable<CreditCardManagement> Get(Expression<Func<CreditCardManagement, bool>> condition)
         {
             using (var ctx = new SAPBrazilContext(_connec))
             {
                 // The list is materialized inside the using block; lazy enumeration after disposal
                 // would fail.
-                return ctx.Deposits.AsNoTracking().Where(condition.NotNull()).ToList();
+                return ctx.CreditCardsManagement.AsNoTracking().Where(condition.NotNull()).ToList();
             }
         }
 
-        public Deposits GetById(int id)
+        public CreditCardManagement GetById(int id)
         {
             using (var ctx = new SAPBrazilContext(_connec))
             {
                 // Deposit ids are int, unlike the string ids of cost centers.
-                return ctx.Deposits.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
+                return ctx.CreditCardsManagement.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
             }
         }
     }
