@@ -18,6 +18,7 @@ CREATE TABLE OCRD (
 CREATE TABLE CRD7 (
     CardCode NVARCHAR(254),
     Address NVARCHAR(254),
+    AddrType NVARCHAR(254),
     TaxId4 NVARCHAR(254)
 );
 
@@ -111,6 +112,7 @@ CREATE TABLE INV9 (
 -- invoice document references
 CREATE TABLE INV21 (
     DocEntry INTEGER,
+    LineNum INTEGER,
     RefDocEntr INTEGER,
     RefDocNum INTEGER,
     RefObjType NVARCHAR(254)
@@ -145,6 +147,7 @@ CREATE TABLE ORIN (
 -- credit note rows
 CREATE TABLE RIN1 (
     DocEntry INTEGER,
+    LineNum INTEGER,
     U_id_pedido_item INTEGER,
     U_id_pedido INTEGER,
     LineTotal DOUBLE,
@@ -154,6 +157,7 @@ CREATE TABLE RIN1 (
 -- credit note references
 CREATE TABLE RIN21 (
     DocEntry INTEGER,
+    LineNum INTEGER,
     RefDocEntr INTEGER
 );
 
@@ -189,6 +193,7 @@ CREATE TABLE OPCH (
 -- purchase invoice rows
 CREATE TABLE PCH1 (
     DocEntry INTEGER,
+    LineNum INTEGER,
     U_id_pedido_item INTEGER,
     U_id_pedido INTEGER,
     LineTotal DOUBLE
@@ -197,6 +202,7 @@ CREATE TABLE PCH1 (
 -- purchase invoice references
 CREATE TABLE PCH21 (
     DocEntry INTEGER,
+    LineNum INTEGER,
     RefDocEntr INTEGER
 );
 
@@ -256,6 +262,7 @@ CREATE TABLE ORCT (
 -- incoming payment rows
 CREATE TABLE RCT2 (
     DocNum INTEGER,
+    InvoiceId INTEGER,
     DocEntry INTEGER,
     InvType NVARCHAR(254),
     DocRate DOUBLE,

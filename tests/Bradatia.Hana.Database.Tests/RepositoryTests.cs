@@ -93,7 +93,7 @@ public class RepositoryTests
     public void IncomingPaymentRowsRowsRepositoryReadsRCT2()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "RCT2", "DocNum, DocEntry, InvType, DocRate, DocLine", [1, 31, "13", 1.0, 0], [2, 32, "14", 5.5, 1]);
+        ErpDatabase.Insert(db, "RCT2", "DocNum, InvoiceId, DocEntry, InvType, DocRate, DocLine", [1, 0, 31, "13", 1.0, 0], [2, 0, 32, "14", 5.5, 1]);
 
         var row = new IncomingPaymentRowsRowsRepository().GetById(2);
 
@@ -115,7 +115,7 @@ public class RepositoryTests
     public void InvoiceDocumentReferenceRepositoryReadsINV21()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "INV21", "DocEntry, RefDocEntr, RefDocNum, RefObjType", [1, 41, 141, "17"], [2, 42, 142, "203"]);
+        ErpDatabase.Insert(db, "INV21", "DocEntry, LineNum, RefDocEntr, RefDocNum, RefObjType", [1, 0, 41, 141, "17"], [2, 0, 42, 142, "203"]);
 
         var reference = new InvoiceDocumentReferenceRepository().GetById(2);
 
@@ -218,7 +218,7 @@ public class RepositoryTests
     public void CreditNoteReferenceRepositoryReadsRIN21()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "RIN21", "DocEntry, RefDocEntr", [1, 61], [2, 62]);
+        ErpDatabase.Insert(db, "RIN21", "DocEntry, LineNum, RefDocEntr", [1, 0, 61], [2, 0, 62]);
 
         Assert.Equal(62, new CreditNoteReferenceRepository().First(x => x.Id == 2).RefDocEntr);
     }
@@ -227,7 +227,7 @@ public class RepositoryTests
     public void CreditNoteRowRepositoryReadsRIN1()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "RIN1", "DocEntry, U_id_pedido_item, U_id_pedido, LineTotal, ItemCode", [1, 71, 81, 5.0, "I1"], [2, 72, 82, 6.5, "I2"]);
+        ErpDatabase.Insert(db, "RIN1", "DocEntry, LineNum, U_id_pedido_item, U_id_pedido, LineTotal, ItemCode", [1, 0, 71, 81, 5.0, "I1"], [2, 0, 72, 82, 6.5, "I2"]);
 
         var row = new CreditNoteRowRepository().GetById(2);
 
@@ -238,7 +238,7 @@ public class RepositoryTests
     public void PurchaseInvoiceReferenceRepositoryReadsPCH21()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "PCH21", "DocEntry, RefDocEntr", [1, 91], [2, 92]);
+        ErpDatabase.Insert(db, "PCH21", "DocEntry, LineNum, RefDocEntr", [1, 0, 91], [2, 0, 92]);
 
         Assert.Equal(92, Assert.Single(new PurchaseInvoiceReferenceRepository().Get(x => x.Id == 2)).RefDocEntr);
     }
@@ -247,7 +247,7 @@ public class RepositoryTests
     public void PurchaseInvoiceRowRepositoryReadsPCH1()
     {
         string db = ErpDatabase.Use("repository.db");
-        ErpDatabase.Insert(db, "PCH1", "DocEntry, U_id_pedido_item, U_id_pedido, LineTotal", [1, 71, 81, 5.0], [2, 72, 82, 6.5]);
+        ErpDatabase.Insert(db, "PCH1", "DocEntry, LineNum, U_id_pedido_item, U_id_pedido, LineTotal", [1, 0, 71, 81, 5.0], [2, 0, 72, 82, 6.5]);
 
         var row = new PurchaseInvoiceRowRepository().GetById(2);
 

@@ -42,13 +42,41 @@ public class RuleTests
     public void ReferenceRepositoriesGetByIdMatchRefDocEntr()
     {
         string db = ErpDatabase.Use("rules.db");
-        ErpDatabase.Insert(db, "RIN21", "DocEntry, RefDocEntr", [1, 61], [2, 62]);
-        ErpDatabase.Insert(db, "PCH21", "DocEntry, RefDocEntr", [1, 91], [2, 92]);
+        ErpDatabase.Insert(db, "RIN21", "DocEntry, LineNum, RefDocEntr", [1, 0, 61], [2, 0, 62]);
+        ErpDatabase.Insert(db, "PCH21", "DocEntry, LineNum, RefDocEntr", [1, 0, 91], [2, 0, 92]);
 
         Assert.Equal(2, new CreditNoteReferenceRepository().GetById(62).Id);
         Assert.Equal(2, new PurchaseInvoiceReferenceRepository().GetById(92).Id);
         Assert.Throws<ArgumentException>(() => new CreditNoteReferenceRepository().GetById(2));
         Assert.Throws<ArgumentException>(() => new PurchaseInvoiceReferenceRepository().GetById(2));
+    }
+
+    [Fact]
+    public void TrackedContextKeepsEveryLineOfADocumentApart()
+    {
+        string db = ErpDatabase.Use("rules.db");
+        foreach (string table in new[] { "INV1", "INV21", "RIN1", "PCH1", "DPI1", "RDR1" })
+        {
+            ErpDatabase.Insert(db, table, "DocEntry, LineNum", [1, 0], [1, 1]);
+        }
+        ErpDatabase.Insert(db, "INV9", "DocEntry, LineNum, BaseAbs, BaseDocNum, DrawnSum", [1, 0, 5, 5, 1.0], [1, 1, 6, 6, 2.0]);
+        ErpDatabase.Insert(db, "RIN21", "DocEntry, LineNum, RefDocEntr", [1, 0, 5], [1, 1, 6]);
+        ErpDatabase.Insert(db, "PCH21", "DocEntry, LineNum, RefDocEntr", [1, 0, 5], [1, 1, 6]);
+        ErpDatabase.Insert(db, "RCT2", "DocNum, InvoiceId, DocEntry, DocRate, DocLine", [1, 0, 5, 1.0, 0], [1, 1, 6, 1.0, 0]);
+        ErpDatabase.Insert(db, "CRD7", "CardCode, Address, AddrType", ["C1", "Main", "B"], ["C1", "Main", "S"]);
+        using var context = new SAPBrazilContext();
+
+        Assert.Equal([0, 1], context.InvoiceRows.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.InvoiceDocumentsReferences.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.InvoiceDrawnDownPayments.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.CreditNoteRows.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.CreditNoteReferences.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.PurchaseInvoiceRows.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.PurchaseInvoiceReferences.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.DownPaymentRows.ToList().Select(x => x.LineNum));
+        Assert.Equal([0, 1], context.SalesOrderRows.ToList().Select(x => x.Line));
+        Assert.Equal([0, 1], context.IncomingPaymentRows.ToList().Select(x => x.LineNum));
+        Assert.Equal(["B", "S"], context.BusinessPartnerRows.ToList().Select(x => x.AddressType));
     }
 
     [Fact]

@@ -7,12 +7,15 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class BusinessPartnerRow
     {
         /// <summary>
-        /// CardCode is mapped as the only key, so if several CRD7 rows share one CardCode, Entity
-        /// Framework treats them as one identity.
+        /// CardCode, Address and AddrType together are the key, so each CRD7 row of one CardCode
+        /// is its own identity.
         /// </summary>
         [Key]
-        [Column("CardCode")] public string? Id { get; set; }
-        [Column("Address")] public string? Address { get; set; }
+        [Column("CardCode", Order = 0)] public string? Id { get; set; }
+        [Key]
+        [Column("Address", Order = 1)] public string? Address { get; set; }
+        [Key]
+        [Column("AddrType", Order = 2)] public string? AddressType { get; set; }
         [Column("TaxId4")] public string? TaxId4 { get; set; }
     }
 }

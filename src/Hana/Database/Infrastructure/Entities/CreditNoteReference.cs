@@ -4,14 +4,16 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace Bradatia.Hana.Database.Infrastructure.Entities
 {
     /// <summary>
-    /// DocEntry alone is the key, so a credit note with several references can collapse into one
+    /// DocEntry and LineNum together are the key, so each reference of a credit note is its own
     /// entity.
     /// </summary>
     [Table("RIN21")]
     public class CreditNoteReference
     {
         [Key]
-        [Column("DocEntry")] public int Id { get; set; }
+        [Column("DocEntry", Order = 0)] public int Id { get; set; }
+        [Key]
+        [Column("LineNum", Order = 1)] public int LineNum { get; set; }
         [Column("RefDocEntr")] public int RefDocEntr { get; set; }
     }
 }

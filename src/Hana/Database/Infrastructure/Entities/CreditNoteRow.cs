@@ -7,11 +7,12 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class CreditNoteRow
     {
         /// <summary>
-        /// DocEntry alone is the key although RIN1 holds several lines per document; with tracking
-        /// off, each row still comes back, but identity by Id is not unique.
+        /// DocEntry and LineNum together are the key, as RIN1 holds several lines per document.
         /// </summary>
         [Key]
-        [Column("DocEntry")] public int Id { get; set; }
+        [Column("DocEntry", Order = 0)] public int Id { get; set; }
+        [Key]
+        [Column("LineNum", Order = 1)] public int LineNum { get; set; }
         [Column("U_id_pedido_item")] public int? U_OrderItemId { get; set; }
         [Column("U_id_pedido")] public int? U_OrderId { get; set; }
         [Column("LineTotal")] public double? Total { get; set; }

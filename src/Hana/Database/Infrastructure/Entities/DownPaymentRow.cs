@@ -7,8 +7,9 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class DownPaymentRow
     {
         [Key]
-        [Column("DocEntry")] public int Id { get; set; }
-        [Column("LineNum")]    public int? LineNum { get; set; }
+        [Column("DocEntry", Order = 0)] public int Id { get; set; }
+        [Key]
+        [Column("LineNum", Order = 1)] public int? LineNum { get; set; }
         [Column("TargetType")] public int? TargetType { get; set; }
         /// <summary>
         /// The column is spelled TrgetEntry in the table.

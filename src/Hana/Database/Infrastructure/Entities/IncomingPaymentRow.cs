@@ -7,7 +7,12 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class IncomingPaymentRow
     {
         [Key]
-        [Column("DocNum")] public int Id { get; set; }
+        [Column("DocNum", Order = 0)] public int Id { get; set; }
+        /// <summary>
+        /// InvoiceId is the row's line number within the payment, not the id of an invoice.
+        /// </summary>
+        [Key]
+        [Column("InvoiceId", Order = 1)] public int LineNum { get; set; }
         /// <summary>
         /// Together with InvType and DocLine, identifies which document line the payment was
         /// applied to.

@@ -7,7 +7,9 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class InvoiceDocumentReference
     {
         [Key]
-        [Column("DocEntry")] public int Id { get; set; }
+        [Column("DocEntry", Order = 0)] public int Id { get; set; }
+        [Key]
+        [Column("LineNum", Order = 1)] public int LineNum { get; set; }
         [Column("RefDocEntr")] public int? BaseEntry { get; set; }
         [Column("RefDocNum")] public int? BaseNum { get; set; }
         [Column("RefObjType")] public string? BaseType { get; set; }

@@ -10,8 +10,9 @@ namespace Bradatia.Hana.Database.Infrastructure.Entities
     public class InvoiceDrawnDownPayment
     {
         [Key]
-        [Column("DocEntry")] public int Id { get; set; }
-        [Column("LineNum")] public int LineNum { get; set; }
+        [Column("DocEntry", Order = 0)] public int Id { get; set; }
+        [Key]
+        [Column("LineNum", Order = 1)] public int LineNum { get; set; }
         [Column("BaseAbs")] public int BaseEntry { get; set; }
         [Column("BaseDocNum")] public int BaseDocNum { get; set; }
         [Column("BaseLine")] public int? BaseLine { get; set; }

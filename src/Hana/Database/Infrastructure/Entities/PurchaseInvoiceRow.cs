@@ -4,15 +4,18 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace Bradatia.Hana.Database.Infrastructure.Entities;
 
 /// <summary>
-/// Only DocEntry is the key, so several lines of the same document share one key and would be
-/// treated as one entity.
+/// DocEntry and LineNum together are the key, so each line of a document is its own entity.
 /// </summary>
 [Table("PCH1")]
 public class PurchaseInvoiceRow
 {
     [Key]
-    [Column("DocEntry")]
+    [Column("DocEntry", Order = 0)]
     public int Id { get; set; }
+    
+    [Key]
+    [Column("LineNum", Order = 1)]
+    public int LineNum { get; set; }
     
     [Column("U_id_pedido_item")]
     public int? U_OrderItemId { get; set; }

@@ -4,17 +4,17 @@ using System.ComponentModel.DataAnnotations.Schema;
 namespace Bradatia.Hana.Database.Infrastructure.Entities;
 
 /// <summary>
-/// Only DocEntry is the key, so lines of one order collide without LineNum also being part of the
-/// key.
+/// DocEntry and LineNum together are the key, so each line of an order is its own entity.
 /// </summary>
 [Table("RDR1")]
 public class SalesOrderRow
 {
     [Key]
-    [Column("DocEntry")]
+    [Column("DocEntry", Order = 0)]
     public int Id { get; set; }
     
-    [Column("LineNum")]
+    [Key]
+    [Column("LineNum", Order = 1)]
     public int? Line { get; set; }
     
     [Column("TargetType")]

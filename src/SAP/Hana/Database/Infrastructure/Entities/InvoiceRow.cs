@@ -7,14 +7,14 @@ namespace Bradatia.SAP.Hana.Database.Infrastructure.Entities
     public class InvoiceRow
     {
         /// <summary>
-        /// DocEntry alone is marked as the key, while LineNum is not, so rows of one document all
-        /// share the same key value.
+        /// DocEntry and LineNum together are the key, so each row of one document is its own entity.
         /// </summary>
         [Key]
-        [Column("DocEntry")]
+        [Column("DocEntry", Order = 0)]
         public int Id { get; set; }
 
-        [Column("LineNum")]
+        [Key]
+        [Column("LineNum", Order = 1)]
         public int LineNum { get; set; }
 
         [Column("BaseType")]

@@ -7,11 +7,15 @@ namespace Bradatia.SAP.Hana.Database.Infrastructure.Entities
     public class PurchaseInvoiceReference
     {
         /// <summary>
-        /// DocEntry is the only key here, even though lookups go by RefDocEntr.
+        /// DocEntry and LineNum together are the key, even though lookups go by RefDocEntr.
         /// </summary>
         [Key]
-        [Column("DocEntry")]
+        [Column("DocEntry", Order = 0)]
         public int Id { get; set; }
+
+        [Key]
+        [Column("LineNum", Order = 1)]
+        public int LineNum { get; set; }
 
         [Column("RefDocEntr")]
         public int RefDocEntr { get; set; }

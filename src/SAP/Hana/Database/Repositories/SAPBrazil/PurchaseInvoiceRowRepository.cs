@@ -37,8 +37,8 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
         {
             using (var context = new SAPBrazilContext())
             {
-                // Matches on the Id key; when several lines share that key, only the first one
-                // found is returned.
+                // Matches on Id, the DocEntry part of the key; when several lines share it, only the
+                // first one found is returned.
                 return context.PurchaseInvoiceRows.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
             }
         }
