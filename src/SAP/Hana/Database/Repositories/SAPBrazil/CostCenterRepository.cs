@@ -13,19 +13,19 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 {
     public class CostCenterRepository : ICostCenter
     {
-        private readonly string _connec;
+        private readonly string _connectionString;
         
         public CostCenterRepository()
         {
             // Passing null turns off EF's database initializer, so the existing schema is never
             // created, migrated or checked against the model.
             System.Data.Entity.Database.SetInitializer<SAPBrazilContext>(null);
-            _connec = ConfigurationManager.AppSettings.Get("connectionstring");
+            _connectionString = ConfigurationManager.AppSettings.Get("connectionstring");
         }
 
         public CostCenter First(Expression<Func<CostCenter, bool>> condition)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 // AsNoTracking is needed because the context is disposed on return, so tracked
                 // entities would serve no purpose; the result is null when nothing matches.
@@ -35,7 +35,7 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 
         public IEnumerable<CostCenter> Get(Expression<Func<CostCenter, bool>> condition)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 // ToList runs the query before the context is disposed; returning the bare
                 // IQueryable would fail when enumerated.
@@ -45,7 +45,7 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 
         public CostCenter GetById(string id)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 // NoValidIdProvided is applied to the fetched entity, so it sees null when no cost
                 // center has this id.

@@ -11,19 +11,19 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 {
     public class DepositsRepository
     {
-        private readonly string _connec;
+        private readonly string _connectionString;
         
         public DepositsRepository()
         {
             // This repeats the initializer opt-out for the shared SAPBrazilContext, so either
             // repository can be constructed first.
             System.Data.Entity.Database.SetInitializer<SAPBrazilContext>(null);
-            _connec = ConfigurationManager.AppSettings.Get("connectionstring");
+            _connectionString = ConfigurationManager.AppSettings.Get("connectionstring");
         }
 
         public CreditCardManagement First(Expression<Func<CreditCardManagement, bool>> condition)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 return ctx.CreditCardsManagement.AsNoTracking().FirstOrDefault(condition.NotNull());
             }
@@ -31,7 +31,7 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 
         public IEnumerable<CreditCardManagement> Get(Expression<Func<CreditCardManagement, bool>> condition)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 // The list is materialized inside the using block; lazy enumeration after disposal
                 // would fail.
@@ -41,7 +41,7 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil
 
         public CreditCardManagement GetById(int id)
         {
-            using (var ctx = new SAPBrazilContext(_connec))
+            using (var ctx = new SAPBrazilContext(_connectionString))
             {
                 // Deposit ids are int, unlike the string ids of cost centers.
                 return ctx.CreditCardsManagement.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();

@@ -12,14 +12,14 @@ namespace Bradatia.SAP.Hana.Database.Repositories.SAPBrazil;
 
 public class InvoiceRowRepository : IInvoiceRow
 {
-    private readonly string? _connec;
+    private readonly string? _connectionString;
 
     public InvoiceRowRepository()
     {
         // Passing null disables Entity Framework's database initializer for this context, so
         // opening it never tries to create or migrate the ERP schema.
         System.Data.Entity.Database.SetInitializer<SAPBrazilContext>(null);
-        _connec = System.Configuration.ConfigurationManager.AppSettings.Get("connectionstring");
+        _connectionString = System.Configuration.ConfigurationManager.AppSettings.Get("connectionstring");
     }
 
     /// <summary>
@@ -28,13 +28,13 @@ public class InvoiceRowRepository : IInvoiceRow
     /// </summary>
     public InvoiceRow First(Expression<Func<InvoiceRow, bool>> condition)
     {
-        using SAPBrazilContext context = new (_connec);
+        using SAPBrazilContext context = new (_connectionString);
         return context.InvoiceRows.AsNoTracking().FirstOrDefault(condition.NotNull()); 
     }
 
     public IEnumerable<InvoiceRow> Get(Expression<Func<InvoiceRow, bool>> condition)
     {
-        using SAPBrazilContext context = new (_connec);
+        using SAPBrazilContext context = new (_connectionString);
         // ToList runs the query before the context is disposed; returning the lazy query would
         // fail when enumerated afterwards.
         return context.InvoiceRows.AsNoTracking().Where(condition.NotNull()).ToList();
@@ -42,7 +42,7 @@ public class InvoiceRowRepository : IInvoiceRow
 
     public InvoiceRow? GetById(int id)
     {
-        using SAPBrazilContext database = new (_connec);
-        return database.InvoiceRows.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
+        using SAPBrazilContext context = new (_connectionString);
+        return context.InvoiceRows.AsNoTracking().FirstOrDefault(x => x.Id == id).NoValidIdProvided();
     }
 }
