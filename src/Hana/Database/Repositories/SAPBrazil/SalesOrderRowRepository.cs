@@ -51,13 +51,13 @@ namespace Bradatia.Hana.Database.Repositories.SAPBrazil
         {
             using (SAPBrazilContext context = new())
             {
-                SalesOrderRow? entity =
-                    context.SalesOrderRows
-                    .AsNoTracking()
-                    .FirstOrDefault(x => x.Id == id);
                 // A missing row throws ArgumentException on parameter "id" instead of returning
                 // null.
-                return entity.NoValidIdProvided();
+                return
+                    context.SalesOrderRows
+                    .AsNoTracking()
+                    .FirstOrDefault(x => x.Id == id)
+                    .NoValidIdProvided();
             }
         }
     }
